@@ -8,7 +8,6 @@ using Braveren.Pixie;
 
 using Braveren.NGStudio.ElromexTools;
 
-using PinnacleServicesTypes;
 
 #endregion
 namespace Braveren.NGStudio.ElromexTools
@@ -110,9 +109,9 @@ namespace Braveren.NGStudio.ElromexTools
             switch (PixieHandler._SKU)
             {
                 case 1: Code = PixieSKUCode.HD; break;
-                case 2: Code = (PixieHandler._Trial == 0 ? PixieSKUCode.Utility : PixieSKUCode.UtilityTrial); break;
-                case 3: Code = (PixieHandler._Trial == 0 ? PixieSKUCode.Composer : PixieSKUCode.UtilityTrial); break;
-                case 4: Code = (PixieHandler._Trial == 0 ? PixieSKUCode.SoundPlus : PixieSKUCode.SoundPlusTrial); break;
+                case 2: Code = (PixieHandler._Trial == 0 ? PixieSKUCode.Ultimate : PixieSKUCode.UltimateTrial); break;
+                case 3: Code = (PixieHandler._Trial == 0 ? PixieSKUCode.UltimateCollection : PixieSKUCode.UltimateTrial); break;
+                case 4: Code = (PixieHandler._Trial == 0 ? PixieSKUCode.HighEnd : PixieSKUCode.HighEndTrial); break;
             }
 
             return true;
