@@ -70,18 +70,29 @@ namespace ElromexTools.Tests
             Assert.Equal("2027-01-31", beta);
         }
 
-        [Fact]
-        public void TableFeaturesFollowTheEditionAndCodecsNeedATrialOrALicence()
+        [Theory]
+        [InlineData(1, PixieFeatureenum.Timeline_6TracksOnly, true)]
+        [InlineData(2, PixieFeatureenum.Timeline_6TracksOnly, false)]
+        [InlineData(3, PixieFeatureenum.General_High_end_pack, false)]
+        [InlineData(4, PixieFeatureenum.General_High_end_pack, true)]
+        [InlineData(5, PixieFeatureenum.Timeline_AVCHD_editing, false)]
+        public void TableFeaturesFollowTheEditionColumn(int sku, PixieFeatureenum feature, bool enabled)
         {
-            ReportEdition(1, 0);
-            Assert.False(Pixie.IsFeatureEnabled(PixieFeatureenum.Timeline_12_Tracks));
-            ReportEdition(2, 0);
-            Assert.True(Pixie.IsFeatureEnabled(PixieFeatureenum.Timeline_12_Tracks));
+            ReportEdition(sku, 0);
 
-            // The licence library refuses, so the codec comes only with a trial.
-            Assert.False(Pixie.IsFeatureEnabled(PixieFeatureenum.Pixie_IsMP3Activated));
-            ReportEdition(2, 1);
-            Assert.True(Pixie.IsFeatureEnabled(PixieFeatureenum.Pixie_IsMP3Activated));
+            Assert.Equal(enabled, Pixie.IsFeatureEnabled(feature));
+        }
+
+        [Fact]
+        public void CodecsComeWithATrialOrALicenceOnly()
+        {
+            // The licence library's stand-in refuses every codec.
+            ReportEdition(3, 1);
+            Assert.True(Pixie.IsFeatureEnabled(PixieFeatureenum.Pixie_Mpeg2Activated));
+
+            ReportEdition(3, 0);
+            Assert.False(Pixie.IsFeatureEnabled(PixieFeatureenum.Pixie_Mpeg2Activated));
+            Assert.False(Pixie.IsFeatureEnabled(PixieFeatureenum.Pixie_IsDolby2Activated));
         }
 
         [Fact]

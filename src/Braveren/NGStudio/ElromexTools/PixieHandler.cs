@@ -185,6 +185,7 @@ new _FeatureMatrix(PixieFeatureenum.Pixie_Mpeg4Activated,false,false,false,false
 new _FeatureMatrix(PixieFeatureenum.Pixie_H264Activated,false,false,false,false),
 new _FeatureMatrix(PixieFeatureenum.Pixie_IsMP3Activated,false,false,false,false),
 new _FeatureMatrix(PixieFeatureenum.Pixie_IsAC3Activated,false,false,false,false),
+new _FeatureMatrix(PixieFeatureenum.Pixie_IsDolby2Activated,false,false,false,false),
 new _FeatureMatrix(PixieFeatureenum.Pixie_IsDolby5Activated,false,false,false,false),
 new _FeatureMatrix(PixieFeatureenum.Pixie_IsAMRActivated,false,false,false,false),
 new _FeatureMatrix(PixieFeatureenum.CaptureImport_Multifolder_source_capture_ability,false,false,false,true),
@@ -350,8 +351,8 @@ new _FeatureMatrix(PixieFeatureenum.Elromex_LastFeature,false, false, true, true
                 return false;
 
             // This range test depends on the numeric order of the enum values. Only features whose
-            // values fall between MP3 and AMR take the codec path.
-            if ((int)f >= (int)PixieFeatureenum.Pixie_IsMP3Activated
+            // values fall between Mpeg2 and AMR take the codec path.
+            if ((int)f >= (int)PixieFeatureenum.Pixie_Mpeg2Activated
                 && (int)f <= (int)PixieFeatureenum.Pixie_IsAMRActivated)
             {
                 i = 0;
