@@ -56,8 +56,8 @@ namespace SaveDialogNS
 			// Set the prompt text.
 			TextBlock.Text = StringTranslator.GetString("ElromexTools.SaveQuestion") + " " + currentName + "?";
 
-			//if requested, ask for a name
-			if (askForSaveName)
+			//if a name is requested and the user is not to be asked first, ask for the name now
+			if (askForSaveName && !askUserIfTheyWantToSave)
 			{
 				ProceedToAskingForName();
 			}
@@ -169,8 +169,9 @@ namespace SaveDialogNS
 			if (_dragging)
 			{
 				// A click that began on the caption is taken here and not passed to the base
-				// class; the flag is cleared for the next one.
+				// class: it drags the window, and the flag is cleared for the next one.
 				_dragging = !_dragging;
+				DragMove();
 			}
 			else
 			{
