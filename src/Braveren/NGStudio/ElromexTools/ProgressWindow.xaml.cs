@@ -26,12 +26,14 @@ namespace Braveren.NGStudio.ElromexTools
                 {
                  
                     
+                   bool wasDone = _progress >= 100.0;
                    _progress = value;
                     Notify("Progress");
-                   if (_progress >= 100.0)
+                   if (_progress >= 100.0 && !wasDone)
                    {
                        // Closing is queued on the dispatcher rather than done inline, so the
-                       // setter returns first; it works from any thread.
+                       // setter returns first; it works from any thread. It is queued only when
+                       // Progress rises to 100 from below.
                        this.Dispatcher.BeginInvoke(new Action(CloseSuccess));
                    }
                   
@@ -120,6 +122,7 @@ namespace Braveren.NGStudio.ElromexTools
             // Cancel, Escape or the title bar, raises Cancel.
             if (DialogResult != true && Cancel != null)
                 Cancel(this, new EventArgs());
+            base.OnClosing(e);
         }
     }
 }
