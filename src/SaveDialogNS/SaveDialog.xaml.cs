@@ -1,5 +1,3 @@
-using System.Text;
-
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -54,7 +52,7 @@ namespace SaveDialogNS
 			_askForSaveName = askForSaveName;
 
 			// Set the prompt text.
-			TextBlock.Text = StringTranslator.GetString("ElromexTools.SaveQuestion") + " " + currentName + "?";
+			PromptText.Text = StringTranslator.GetString("ElromexTools.SaveQuestion") + " " + currentName + "?";
 
 			//if a name is requested and the user is not to be asked first, ask for the name now
 			if (askForSaveName && !askUserIfTheyWantToSave)
@@ -93,9 +91,9 @@ namespace SaveDialogNS
 		private void ProceedToAskingForName()
 		{
 			DontSave.Visibility = Visibility.Collapsed;
-			TextBlock.Text = "Please enter a name for the project:";
-			TextBox.Visibility = Visibility.Visible;
-			TextBox.Focus();
+			PromptText.Text = "Please enter a name for the project:";
+			NameBox.Visibility = Visibility.Visible;
+			NameBox.Focus();
 			// Resets to canceled because a Save click sets the flag false before it reaches this
 			// step; without it, closing now would report a choice that was never made.
 			_wasCanceled = true;
@@ -113,7 +111,7 @@ namespace SaveDialogNS
 			{
 				// A first Save click, or one with an empty name box, only moves to the name step
 				// and leaves the dialog open.
-				if ((TextBox.Visibility == Visibility.Collapsed) || (TextBox.Text == ""))
+				if ((NameBox.Visibility == Visibility.Collapsed) || (NameBox.Text == ""))
 				{
 					ProceedToAskingForName();
 					return;
@@ -124,7 +122,7 @@ namespace SaveDialogNS
 			{
 				// The typed name replaces the name passed in only when a name was asked for;
 				// otherwise SaveName keeps the constructor's value.
-				_saveName = TextBox.Text;
+				_saveName = NameBox.Text;
 			}
 			Close();
 		}
@@ -170,7 +168,7 @@ namespace SaveDialogNS
 			{
 				// A click that began on the caption is taken here and not passed to the base
 				// class: it drags the window, and the flag is cleared for the next one.
-				_dragging = !_dragging;
+				_dragging = false;
 				DragMove();
 			}
 			else
