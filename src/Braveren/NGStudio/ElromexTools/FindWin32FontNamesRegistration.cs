@@ -1,6 +1,4 @@
 using Braveren.AppFramework;
-using Braveren.NGStudio;
-using System.Windows;
 
 namespace Braveren.NGStudio.ElromexTools
 {

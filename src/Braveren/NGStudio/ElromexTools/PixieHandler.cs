@@ -1,13 +1,6 @@
 #region USING_DIRECTIVES
-using System.ComponentModel;
-using System.Windows.Controls;
-using System.Windows.Media.Animation;
-
 using Braveren.AppFramework;
 using Braveren.Pixie;
-
-using Braveren.NGStudio.ElromexTools;
-
 
 #endregion
 namespace Braveren.NGStudio.ElromexTools
